@@ -10,7 +10,7 @@ namespace AntiLink
     {
         static void Main(string[] args)
         {
-            var bot = new TelegramBotClient("YOUR_BOT_TOKEN");
+            var bot = new TelegramBotClient(new TelegramBotClientOptions(Environment.GetEnvironmentVariable("BOT_TOKEN") ?? "YOUR_BOT_TOKEN", Environment.GetEnvironmentVariable("BOT_API_URL")));
 
             int offset = 0;
             try
@@ -21,7 +21,7 @@ namespace AntiLink
                 {
 
                     // Task.Run wraps the call, so res.Result holds the updates.
-                    var res = Task.Run(async () => bot.GetUpdatesAsync(offset)).Result;
+                    var res = Task.Run(async () => bot.GetUpdates(offset)).Result;
 
                     foreach (var item in res.Result)
                     {
@@ -29,7 +29,7 @@ namespace AntiLink
                         {
                             case Telegram.Bot.Types.Enums.UpdateType.Message:
                                 msg = item;
-                                bot.SendTextMessageAsync(msg.Message.Chat.Id, "Hi");
+                                bot.SendMessage(msg.Message.Chat.Id, "Hi");
                                 break;
                         }
 
