@@ -1,5 +1,4 @@
 # Stand-in for the Telegram Bot API: getUpdates and sendMessage only.
-# Run: python3 stubs/botapi.py PORT "KIND CHAT TEXT"..., e.g. "message 7 hello"
 import json, sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
