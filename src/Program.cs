@@ -16,7 +16,6 @@ namespace AntiLink
             try
             {
 
-                Update msg = null;
                 while (true)
                 {
 
@@ -28,8 +27,7 @@ namespace AntiLink
                         switch (item.Type)
                         {
                             case Telegram.Bot.Types.Enums.UpdateType.Message:
-                                msg = item;
-                                bot.SendMessage(msg.Message.Chat.Id, "Hi");
+                                bot.SendMessage(item.Message.Chat.Id, "Hi");
                                 break;
                         }
 
